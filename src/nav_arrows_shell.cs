@@ -1,0 +1,26 @@
+using UnityEngine;
+
+[System.Serializable]
+public class nav_arrows_shell : MonoBehaviour
+{
+
+	public GameObject shell;
+
+	public void Update()
+	{
+		// Copies this renderer's enabled state to the shell every frame, so the shell is shown
+		// only while this one is.
+		if (!((Renderer)renderer).enabled)
+		{
+			((Renderer)shell.renderer).enabled = false;
+		}
+		else
+		{
+			((Renderer)shell.renderer).enabled = true;
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

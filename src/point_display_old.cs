@@ -1,0 +1,40 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class point_display_old : MonoBehaviour
+{
+	[NonSerialized]
+	public static int all_fragments;
+
+	public int font_size;
+
+	public int offset_x;
+
+	public int offset_y;
+
+	public point_display_old()
+	{
+		font_size = 20;
+		offset_x = -150;
+		offset_y = 100;
+	}
+
+	static point_display_old()
+	{
+	}
+
+	public virtual void Update()
+	{
+		guiText.fontSize = font_size;
+		guiText.pixelOffset = new Vector2(offset_x, offset_y);
+		guiText.text = RuntimeServices.op_Addition("Fragments found:".ToString(), "\n");
+		// Second line of the label, e.g. score 3 with 5 fragments gives "3/5".
+		guiText.text = RuntimeServices.op_Addition(guiText.text, RuntimeServices.op_Addition(RuntimeServices.op_Addition(level_changer.actual_score.ToString(), "/"), all_fragments.ToString()));
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,19 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class respawn_point : MonoBehaviour
+{
+	public respawn_point()
+	{
+	}
+
+	public virtual void OnDrawGizmos()
+	{
+		Gizmos.DrawIcon(transform.position, "gizmo.png");
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,33 @@
+using System;
+using System.Collections;
+using UnityEngine;
+
+[Serializable]
+public class sound_source_manager : MonoBehaviour
+{
+	[NonSerialized]
+	public static int sound_active;
+
+	public GameObject sound_source;
+
+	public float sound_delay;
+
+	public sound_source_manager()
+	{
+		sound_delay = 2f;
+	}
+
+	static sound_source_manager()
+	{
+	}
+
+	public virtual IEnumerator Main()
+	{
+		// The wait lets a surviving music object set sound_active first.
+		yield return new WaitForSeconds(sound_delay);
+		if (sound_active == 0)
+		{
+			UnityEngine.Object.Instantiate(sound_source, new Vector3((float)transform.position.x, (float)transform.position.y, (float)transform.position.z), Quaternion.identity);
+		}
+	}
+}

@@ -1,0 +1,28 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class teleporter_entrance : MonoBehaviour
+{
+	public GameObject teleporter_exit;
+
+	public GameObject player_ball;
+
+	public teleporter_entrance()
+	{
+	}
+
+	public virtual void Update()
+	{
+	}
+
+	public virtual void OnTriggerEnter(Collider other)
+	{
+		// Only the position changes; velocity is kept.
+		player_ball.transform.position = new Vector3((float)teleporter_exit.transform.position.x, (float)teleporter_exit.transform.position.y, (float)teleporter_exit.transform.position.z);
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,24 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class terrain_cube_normal : MonoBehaviour
+{
+	public terrain_cube_normal()
+	{
+	}
+
+	public virtual void OnTriggerEnter(Collider other)
+	{
+		if (other.CompareTag("Player"))
+		{
+			UnityEngine.Object.Destroy(base.gameObject);
+		}
+	}
+
+	public virtual void Main()
+	{
+		// Random yaw from 0 to 89 degrees, since the integer Range excludes 90.
+		transform.eulerAngles = new Vector3((float)0, (float)UnityEngine.Random.Range(0, 90), (float)0);
+	}
+}

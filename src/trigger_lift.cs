@@ -1,0 +1,21 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class trigger_lift : MonoBehaviour
+{
+	public general_mover[] lift;
+
+	public trigger_lift()
+	{
+	}
+
+	public virtual void OnTriggerEnter(Collider other)
+	{
+		lift[0].is_activated = true;
+	}
+
+	public virtual void Main()
+	{
+	}
+}
