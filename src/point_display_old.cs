@@ -31,7 +31,7 @@ public class point_display_old : MonoBehaviour
 		guiText.pixelOffset = new Vector2(offset_x, offset_y);
 		guiText.text = RuntimeServices.op_Addition("Fragments found:".ToString(), "\n");
 		// Second line of the label, e.g. score 3 with 5 fragments gives "3/5".
-		guiText.text = RuntimeServices.op_Addition(guiText.text, RuntimeServices.op_Addition(RuntimeServices.op_Addition(level_changer.actual_score.ToString(), "/"), all_fragments.ToString()));
+		guiText.text = RuntimeServices.op_Addition(guiText.text, RuntimeServices.op_Addition(RuntimeServices.op_Addition(level_changer.actual_score.ToString(), "/"), point_display.all_fragments.ToString()));
 	}
 
 	public virtual void Main()
