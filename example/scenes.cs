@@ -55,10 +55,10 @@ public static class scenes
 
 	static void build_main_menu()
 	{
-		var camera = make("camera").AddComponent<camera_menu>();
 		var normal = new Material("button_normal");
 		var highlight = new Material("button_highlight");
 		var locked = new Material("button_locked");
+		var items = new System.Collections.Generic.List<menu_item>();
 		var buttons = new System.Collections.Generic.List<int>(menu_ids);
 		for (int i = 0; i < level_order.Length; i++)
 			buttons.Add(i < 9 ? 31 + i : 301 + i);
@@ -68,7 +68,7 @@ public static class scenes
 			button.AddComponent<AudioSource>();
 			var item = button.AddComponent<menu_item>();
 			item.button_id = id;
-			item.the_camera = camera;
+			items.Add(item);
 			item.shader1 = normal;
 			item.shader2 = highlight;
 			item.shader3_deactivated = locked;
@@ -112,6 +112,10 @@ public static class scenes
 		music.sound_source = Engine.prefab("music");
 		music.sound_source.AddComponent<AudioSource>();
 		music.sound_source.AddComponent<sound_source>();
+		// Made last, so its Start clears pref_main_menu_load_external after the others have read it.
+		var camera = make("camera").AddComponent<camera_menu>();
+		foreach (var item in items)
+			item.the_camera = camera;
 	}
 
 	/// <summary>One layout for every level: every level script, the ball at the start, the exit at z 50.</summary>
