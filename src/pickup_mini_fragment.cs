@@ -1,26 +1,13 @@
 using UnityEngine;
 
 /// <summary>
-/// Collected when the player touches it: sets the shared activated flag and goes away.
-/// Adds one to the level's bonus score.
+/// A mini fragment: adds one to the level's bonus score.
 /// </summary>
 [System.Serializable]
-public class pickup_mini_fragment : MonoBehaviour
+public class pickup_mini_fragment : pickup<pickup_mini_fragment>
 {
-	public static bool activated;
-
-	public virtual void Main()
+	public override void collect()
 	{
-		activated = false;
-	}
-
-	public virtual void OnTriggerEnter(Collider other)
-	{
-		if (other.CompareTag("Player"))
-		{
-			activated = true;
-			level_changer.actual_bonus_score = level_changer.actual_bonus_score + 1;
-			Destroy(gameObject);
-		}
+		level_changer.actual_bonus_score = level_changer.actual_bonus_score + 1;
 	}
 }

@@ -89,6 +89,7 @@ public class jobs_tests
 		Assert.Equal("Fragments found:\n1/2", game.text("hud"));
 		Assert.Null(GameObject.Find("fragment_1"));
 		Assert.False(game.get<Projector>("fragment_1_shadow").enabled);
+		Assert.True(game.get<Projector>("mini_fragment_1_shadow").enabled);
 		game.run("enter fragment_2");
 		Assert.True(game.get<Renderer>("pointer").enabled);
 
