@@ -68,15 +68,16 @@ namespace UnityEngine
 	{
 	}
 
-	/// <summary>No gravity and no collisions: forces change the velocity, which moves the transform.</summary>
+	/// <summary>
+	/// No gravity and no collisions: a force changes the velocity (mass 1), which moves the transform.
+	/// </summary>
 	public class Rigidbody : Component
 	{
 		public Vector3 velocity;
-		public float mass = 1;
 
 		public void AddForce(Vector3 force)
 		{
-			velocity = velocity + force * (Time.deltaTime / mass);
+			velocity = velocity + force * Time.deltaTime;
 		}
 
 		public void AddForce(float x, float y, float z)

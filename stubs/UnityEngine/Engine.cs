@@ -298,7 +298,7 @@ namespace UnityEngine
 
 		internal static bool button(string label)
 		{
-			Engine.drawn.Add("button " + label);
+			drawn.Add("button " + label);
 			if (gui_press == null || gui_press != label)
 				return false;
 			gui_press = null;
