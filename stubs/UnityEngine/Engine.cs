@@ -91,14 +91,8 @@ namespace UnityEngine
 			loaded_level = scene;
 			log("scene: " + scene);
 			loading = true;
-			try
-			{
-				build();
-			}
-			finally
-			{
-				loading = false;
-			}
+			build();
+			loading = false;
 			foreach (var game_object in objects.ToArray())
 				foreach (var component in game_object.components.ToArray())
 					awake(component);
