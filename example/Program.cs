@@ -66,6 +66,7 @@ public static class Program
 				Engine.held.Add("Fire1");
 				target.SendMessage("OnMouseOver");
 				Engine.step();
+				Engine.step();
 				break;
 			case "key":
 				KeyCode key;

@@ -539,19 +539,20 @@ public class level_changer_score_display : MonoBehaviour
 				+ PlayerPrefs.GetInt("level_213_progress")
 				+ PlayerPrefs.GetInt("level_216_progress");
 			
-			// GetInt sums are ints, so the division truncates before Round sees it. A sum of 1519
-			// becomes 1519 / 30 = 50, not 51. The maximum, 3000 / 30, is 100.
-			total_progress_combined = (int)Mathf.Round (total_progress_combined_not_converted / 30);
+			// Divided as a float so Round sees the fraction: a sum of 1519 gives 51. The maximum,
+			// 3000 / 30, is 100.
+			total_progress_combined = (int)Mathf.Round (total_progress_combined_not_converted / 30f);
 			
 			if(total_progress_combined >= 100)
 				total_progress_combined = 100;
 			
+			var progress_before = PlayerPrefs.GetInt("pref_player_progress");
 			// Saved before the rank checks, because they read the stored value back.
 			PlayerPrefs.SetInt("pref_player_progress", total_progress_combined);
 			Application.ExternalCall("kongregate.stats.submit", "progress", total_progress_combined);
 			
 			//ranking up achievement
-			if(PlayerPrefs.GetInt("pref_player_progress") % 10 == 0)
+			if(PlayerPrefs.GetInt("pref_player_progress") % 10 == 0 && PlayerPrefs.GetInt("pref_player_progress") != progress_before)
 				rank_up = true;
 			
 			// The bands go from highest to lowest, so only the first match applies. Each run

@@ -92,13 +92,12 @@ public class menu_item : MonoBehaviour
 	}
 		
 	/// <summary>
-	/// Unity calls this every frame while the cursor is over the collider. With Fire1 held, a new
-	/// button_action coroutine therefore starts each frame until the cursor leaves or the scene
-	/// changes.
+	/// Unity calls this every frame while the cursor is over the collider. Only the frame Fire1 is
+	/// pressed starts button_action, so holding it starts one action.
 	/// </summary>
 	public virtual void OnMouseOver()
 	{
-		if( Input.GetButton("Fire1") )
+		if( Input.GetButtonDown("Fire1") )
 			StartCoroutine(button_action());
 	}
 	

@@ -154,9 +154,9 @@ public class jobs_tests
 		Assert.Contains("box icon_grade_a", Engine.drawn);
 		Assert.NotEqual(string.Empty, game.text("results_03"));
 		Assert.Equal(85, PlayerPrefs.GetInt("level_101_progress"));
-		Assert.Equal(2, PlayerPrefs.GetInt("pref_player_progress"));
+		Assert.Equal(3, PlayerPrefs.GetInt("pref_player_progress"));
 		Assert.Equal("horriball", PlayerPrefs.GetString("pref_player_rank"));
-		Assert.True(game.logged("page call: kongregate.stats.submit(progress, 2)"));
+		Assert.True(game.logged("page call: kongregate.stats.submit(progress, 3)"));
 		game.run("press icon_replay", "wait 0.1");
 		Assert.Equal("level_101", Application.loadedLevelName);
 		game.run("enter exit", "press icon_next_level", "wait 0.1");

@@ -24,6 +24,8 @@ namespace UnityEngine
 		public static readonly List<string> drawn = new List<string>();
 		/// <summary>Input held for the next frame only: key names and button names.</summary>
 		public static readonly HashSet<string> held = new HashSet<string>();
+		/// <summary>What was held in the frame before, so a press is told from a hold.</summary>
+		public static readonly HashSet<string> held_before = new HashSet<string>();
 		public static Action<string> output = Console.WriteLine;
 		public static System.Random random = new System.Random();
 		/// <summary>Label or texture name of the GUI button the host presses; cleared once pressed.</summary>
@@ -58,6 +60,7 @@ namespace UnityEngine
 			lines.Clear();
 			drawn.Clear();
 			held.Clear();
+			held_before.Clear();
 			gui_press = typed = level_to_load = null;
 			quit = false;
 			time = frame = 0;
@@ -136,6 +139,8 @@ namespace UnityEngine
 					call(behaviour, "OnGUI", null);
 					call(behaviour, "OnDrawGizmos", null);
 				}
+			held_before.Clear();
+			held_before.UnionWith(held);
 			held.Clear();
 			foreach (var target in to_destroy.ToArray())
 			{

@@ -30,9 +30,9 @@ namespace UnityEngine
 			return Engine.held.Contains(key.ToString());
 		}
 
-		public static bool GetButton(string button_name)
+		public static bool GetButtonDown(string button_name)
 		{
-			return Engine.held.Contains(button_name);
+			return Engine.held.Contains(button_name) && !Engine.held_before.Contains(button_name);
 		}
 	}
 
