@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -29,9 +28,9 @@ public class point_display_old : MonoBehaviour
 	{
 		guiText.fontSize = font_size;
 		guiText.pixelOffset = new Vector2(offset_x, offset_y);
-		guiText.text = RuntimeServices.op_Addition("Fragments found:".ToString(), "\n");
+		guiText.text = "Fragments found:" + "\n";
 		// Second line of the label, e.g. score 3 with 5 fragments gives "3/5".
-		guiText.text = RuntimeServices.op_Addition(guiText.text, RuntimeServices.op_Addition(RuntimeServices.op_Addition(level_changer.actual_score.ToString(), "/"), point_display.all_fragments.ToString()));
+		guiText.text = guiText.text + level_changer.actual_score + "/" + point_display.all_fragments;
 	}
 
 	public virtual void Main()

@@ -1,5 +1,5 @@
 using System;
-using Boo.Lang;
+using System.Collections;
 using UnityEngine;
 
 [Serializable]
@@ -15,19 +15,17 @@ public class sliding_door : MonoBehaviour
 		// door.
 		if (!on)
 		{
-			GameObject door_object = base.gameObject;
-			Hash close_args = new Hash();
-			close_args.Add("x", (float)(base.transform.position.x + 1));
+			Hashtable close_args = new Hashtable();
+			close_args.Add("x", transform.position.x + 1);
 			close_args.Add("time", 0.5f);
-			iTween.moveTo(door_object, close_args);
+			iTween.moveTo(gameObject, close_args);
 		}
 		else
 		{
-			GameObject door_object = base.gameObject;
-			Hash open_args = new Hash();
-			open_args.Add("x", (float)(base.transform.position.x - 1));
+			Hashtable open_args = new Hashtable();
+			open_args.Add("x", transform.position.x - 1);
 			open_args.Add("time", 0.5f);
-			iTween.moveTo(door_object, open_args);
+			iTween.moveTo(gameObject, open_args);
 		}
 	}
 
