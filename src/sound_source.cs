@@ -17,41 +17,33 @@ public class sound_source : MonoBehaviour
 	public virtual void Awake()
 	{
 		// Keeps music playing across scenes without restarting.
-		UnityEngine.Object.DontDestroyOnLoad(transform.gameObject);
+		DontDestroyOnLoad(gameObject);
 	}
 
 	public virtual void Update()
 	{
-		Vector3 position = transform.position;
-		position.x = (float)player_ball.ball_position_x;
-		transform.position = position;
-		position = transform.position;
-		position.y = (float)player_ball.ball_position_y;
-		transform.position = position;
-		position = transform.position;
-		position.z = (float)player_ball.ball_position_z;
-		transform.position = position;
+		transform.position = new Vector3(player_ball.ball_position_x, player_ball.ball_position_y, player_ball.ball_position_z);
 		// Tells the manager a player already exists, so no duplicate is spawned.
 		sound_source_manager.sound_active = 1;
 		// GetKey fires every held frame; the coroutine's lockout turns one press into one toggle.
 		if (Input.GetKey(KeyCode.M))
 		{
-			StartCoroutine_Auto(switch_music_off());
+			StartCoroutine(toggle_music());
 		}
 		if (music_on == true)
 		{
-			audio.volume = (float)1;
+			audio.volume = 1;
 		}
 		else
 		{
 			if (!music_on)
 			{
-				audio.volume = (float)0;
+				audio.volume = 0;
 			}
 		}
 	}
 
-	public virtual IEnumerator switch_music_off()
+	public virtual IEnumerator toggle_music()
 	{
 		if (recently_switched_sound_modes == true)
 		{
@@ -61,14 +53,14 @@ public class sound_source : MonoBehaviour
 		{
 			recently_switched_sound_modes = true;
 			music_on = false;
-			yield return new WaitForSeconds((float)0.35f);
+			yield return new WaitForSeconds(0.35f);
 			recently_switched_sound_modes = false;
 		}
 		else if (!music_on)
 		{
 			recently_switched_sound_modes = true;
 			music_on = true;
-			yield return new WaitForSeconds((float)0.35f);
+			yield return new WaitForSeconds(0.35f);
 			recently_switched_sound_modes = false;
 		}
 	}

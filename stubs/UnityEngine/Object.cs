@@ -150,11 +150,6 @@ namespace UnityEngine
 		{
 			Engine.start_coroutine(this, routine);
 		}
-
-		public void StartCoroutine_Auto(IEnumerator routine)
-		{
-			Engine.start_coroutine(this, routine);
-		}
 	}
 
 	public class Transform : Component
