@@ -14,37 +14,36 @@ public class level_changer_score_display_final : MonoBehaviour
 	/// </summary>
 	public void OnGUI()
 	{
-		var on_state = true;
-		if (activated == on_state)
+		if (activated)
 		{
-			((GUIText)guiText).pixelOffset = new Vector2(Screen.width * -520 / 1440, Screen.height * 330 / 900);
-			((GUIText)guiText).fontSize = Screen.height * 42 / 900;
-			((GUIText)guiText).material.color = Color.white;
-		    ((GUIText)guiText).text = string.Empty;
-			((GUIText)guiText).text = ((GUIText)guiText).text + ("your final stats:" + "\n\n");
-			((GUIText)guiText).text = ((GUIText)guiText).text + ("total deaths: " + PlayerPrefs.GetInt("pref_player_deaths") + "\n\n");
-			((GUIText)guiText).text = ((GUIText)guiText).text + ("secrets found: " + PlayerPrefs.GetInt("pref_player_secrets") + "/30" + "\n\n");
-			((GUIText)guiText).text = ((GUIText)guiText).text + ("level aced: " + PlayerPrefs.GetInt("pref_player_level_aced") + "/30" + "\n\n");
-			((GUIText)guiText).text = ((GUIText)guiText).text + ("trophies unlocked: " + PlayerPrefs.GetInt("trophy_count") + "/8" + "\n\n");
-			((GUIText)guiText).text = ((GUIText)guiText).text + ("final score: " + PlayerPrefs.GetInt("pref_player_progress") + "%" + "\n\n");
-			((GUIText)guiText).text = ((GUIText)guiText).text + ("rank: " + PlayerPrefs.GetString("pref_player_rank") + "\n\n");
+			guiText.pixelOffset = new Vector2(Screen.width * -520 / 1440, Screen.height * 330 / 900);
+			guiText.fontSize = Screen.height * 42 / 900;
+			guiText.material.color = Color.white;
+		    guiText.text = string.Empty;
+			guiText.text = guiText.text + ("your final stats:" + "\n\n");
+			guiText.text = guiText.text + ("total deaths: " + PlayerPrefs.GetInt("pref_player_deaths") + "\n\n");
+			guiText.text = guiText.text + ("secrets found: " + PlayerPrefs.GetInt("pref_player_secrets") + "/30" + "\n\n");
+			guiText.text = guiText.text + ("level aced: " + PlayerPrefs.GetInt("pref_player_level_aced") + "/30" + "\n\n");
+			guiText.text = guiText.text + ("trophies unlocked: " + PlayerPrefs.GetInt("trophy_count") + "/8" + "\n\n");
+			guiText.text = guiText.text + ("final score: " + PlayerPrefs.GetInt("pref_player_progress") + "%" + "\n\n");
+			guiText.text = guiText.text + ("rank: " + PlayerPrefs.GetString("pref_player_rank") + "\n\n");
 			// Tiers are checked from the top down. For example, 80 shows the 75 line. A negative
 			// progress value adds no closing line.
 			if (PlayerPrefs.GetInt("pref_player_progress") == 100)
 			{
-				((GUIText)guiText).text = ((GUIText)guiText).text + ("you truly are the shakes-sphere." + "\n\n");
+				guiText.text = guiText.text + ("you truly are the shakes-sphere." + "\n\n");
 			}
 			else if (PlayerPrefs.GetInt("pref_player_progress") >= 75)
 			{
-				((GUIText)guiText).text = ((GUIText)guiText).text + ("your skills are quite impressive, young padawan." + "\n\n");
+				guiText.text = guiText.text + ("your skills are quite impressive, young padawan." + "\n\n");
 			}
 			else if (PlayerPrefs.GetInt("pref_player_progress") >= 50)
 			{
-				((GUIText)guiText).text = ((GUIText)guiText).text + ("well done, but you can do better. fancy a replay?" + "\n\n");
+				guiText.text = guiText.text + ("well done, but you can do better. fancy a replay?" + "\n\n");
 			}
 			else if (PlayerPrefs.GetInt("pref_player_progress") >= 0)
 			{
-				((GUIText)guiText).text = ((GUIText)guiText).text + ("nicely done. do you want to try again?" + "\n\n");
+				guiText.text = guiText.text + ("nicely done. do you want to try again?" + "\n\n");
 			}
 			// GUI.Button is true only in the pass where it is clicked. The rect is scaled from
 			// 1440x900.

@@ -15,10 +15,10 @@ public class light_level_101 : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		((Light)light_source.light).intensity = ((Light)light_source.light).intensity + light_increase * Time.deltaTime;
-		if (!(((Light)light_source.light).intensity < 0.5f))
+		light_source.light.intensity = light_source.light.intensity + light_increase * Time.deltaTime;
+		if (!(light_source.light.intensity < 0.5f))
 		{
-			((Light)light_source.light).intensity = 0.5f;
+			light_source.light.intensity = 0.5f;
 		}
 		if (!(light_increase < 0.5f))
 		{

@@ -25,7 +25,7 @@ public class light_up : MonoBehaviour
 	/// </summary>
 	public virtual void OnCollisionEnter(Collision collision)
 	{
-		((Renderer)renderer).material = shader2;
+		renderer.material = shader2;
 	}
 
 	/// <summary>
@@ -35,11 +35,11 @@ public class light_up : MonoBehaviour
 	public virtual IEnumerator OnCollisionExit(Collision collision)
 	{
 		yield return new WaitForSeconds(delay_time);
-		((Renderer)renderer).material = shader1;
+		renderer.material = shader1;
 	}
 
 	public virtual void Main()
 	{
-		((Renderer)renderer).material = shader1;
+		renderer.material = shader1;
 	}
 }

@@ -13,7 +13,7 @@ public class menu_control : MonoBehaviour
 	/// </summary>
 	public virtual void OnMouseEnter()
 	{
-		((Renderer)renderer).material.color = Color.yellow;
+		renderer.material.color = Color.yellow;
 	}
 
 	public virtual void Main()

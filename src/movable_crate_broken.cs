@@ -24,7 +24,7 @@ public class movable_crate_broken : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator Main()
 	{
-		((AudioSource)audio).PlayOneShot(sound_effect);
+		audio.PlayOneShot(sound_effect);
 		// The integer overload gives whole degrees from 0 to 359.
 		transform.Rotate(UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(0, 360));
 		yield return new WaitForSeconds(time_delay);

@@ -10,13 +10,13 @@ public class nav_arrows_shell : MonoBehaviour
 	{
 		// Copies this renderer's enabled state to the shell every frame, so the shell is shown
 		// only while this one is.
-		if (!((Renderer)renderer).enabled)
+		if (!renderer.enabled)
 		{
-			((Renderer)shell.renderer).enabled = false;
+			shell.renderer.enabled = false;
 		}
 		else
 		{
-			((Renderer)shell.renderer).enabled = true;
+			shell.renderer.enabled = true;
 		}
 	}
 
