@@ -15,9 +15,8 @@ public class lift : MonoBehaviour
 
 	public lift()
 	{
-		float default_wait = 2;
 		traverse_time = 3;
-		wait_time = ((int)(default_wait));
+		wait_time = 2;
 		move_axis = "z";
 	}
 

@@ -19,9 +19,9 @@ public class respawn_point_changer : MonoBehaviour
 		// Only the tagged player updates the checkpoint; other bodies pass through.
 		if (other.CompareTag("Player"))
 		{
-			player_ball.respawn_coordinates_x = (float)respawn_point.transform.position.x;
-			player_ball.respawn_coordinates_y = (float)respawn_point.transform.position.y;
-			player_ball.respawn_coordinates_z = (float)respawn_point.transform.position.z;
+			player_ball.respawn_coordinates_x = respawn_point.transform.position.x;
+			player_ball.respawn_coordinates_y = respawn_point.transform.position.y;
+			player_ball.respawn_coordinates_z = respawn_point.transform.position.z;
 		}
 	}
 

@@ -18,7 +18,7 @@ public class rotation : MonoBehaviour
 
 	public virtual void Update()
 	{
-		transform.Rotate((float)(rotation_speed_x * Time.deltaTime), (float)(rotation_speed_y * Time.deltaTime), (float)(rotation_speed_z * Time.deltaTime));
+		transform.Rotate(rotation_speed_x * Time.deltaTime, rotation_speed_y * Time.deltaTime, rotation_speed_z * Time.deltaTime);
 	}
 
 	public virtual void Main()

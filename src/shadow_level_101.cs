@@ -22,11 +22,11 @@ public class shadow_level_101 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		proj.fieldOfView = (float)(proj.fieldOfView + shadow_increase * Time.deltaTime);
+		proj.fieldOfView = proj.fieldOfView + shadow_increase * Time.deltaTime;
 		// Field of view floors at 70; at -20 per second from 80 that takes half a second.
 		if (!(proj.fieldOfView > 70))
 		{
-			proj.fieldOfView = (float)70;
+			proj.fieldOfView = 70;
 		}
 	}
 

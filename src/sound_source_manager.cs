@@ -27,7 +27,7 @@ public class sound_source_manager : MonoBehaviour
 		yield return new WaitForSeconds(sound_delay);
 		if (sound_active == 0)
 		{
-			UnityEngine.Object.Instantiate(sound_source, new Vector3((float)transform.position.x, (float)transform.position.y, (float)transform.position.z), Quaternion.identity);
+			UnityEngine.Object.Instantiate(sound_source, new Vector3(transform.position.x, transform.position.y, transform.position.z), Quaternion.identity);
 		}
 	}
 }

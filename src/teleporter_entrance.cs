@@ -19,7 +19,7 @@ public class teleporter_entrance : MonoBehaviour
 	public virtual void OnTriggerEnter(Collider other)
 	{
 		// Only the position changes; velocity is kept.
-		player_ball.transform.position = new Vector3((float)teleporter_exit.transform.position.x, (float)teleporter_exit.transform.position.y, (float)teleporter_exit.transform.position.z);
+		player_ball.transform.position = new Vector3(teleporter_exit.transform.position.x, teleporter_exit.transform.position.y, teleporter_exit.transform.position.z);
 	}
 
 	public virtual void Main()

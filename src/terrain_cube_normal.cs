@@ -19,6 +19,6 @@ public class terrain_cube_normal : MonoBehaviour
 	public virtual void Main()
 	{
 		// Random yaw from 0 to 89 degrees, since the integer Range excludes 90.
-		transform.eulerAngles = new Vector3((float)0, (float)UnityEngine.Random.Range(0, 90), (float)0);
+		transform.eulerAngles = new Vector3(0, UnityEngine.Random.Range(0, 90), 0);
 	}
 }

@@ -49,7 +49,7 @@ public class text_mover : MonoBehaviour
 		if (is_moving == true)
 		{
 			// Translation values are units per second while moving.
-			transform.Translate((float)(translation_x * Time.deltaTime), (float)(translation_y * Time.deltaTime), (float)(translation_z * Time.deltaTime));
+			transform.Translate(translation_x * Time.deltaTime, translation_y * Time.deltaTime, translation_z * Time.deltaTime);
 		}
 	}
 

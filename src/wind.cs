@@ -25,7 +25,7 @@ public class wind : MonoBehaviour
 		{
 			return;
 		}
-		other.gameObject.rigidbody.AddForce((float)(wind_strength_x * Time.deltaTime), (float)0, (float)(wind_strength_z * Time.deltaTime));
+		other.gameObject.rigidbody.AddForce(wind_strength_x * Time.deltaTime, 0, wind_strength_z * Time.deltaTime);
 	}
 
 	public virtual void Main()
