@@ -28,6 +28,6 @@ public class movable_crate_broken : MonoBehaviour
 		// The integer overload gives whole degrees from 0 to 359.
 		transform.Rotate(UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(0, 360));
 		yield return new WaitForSeconds(time_delay);
-		UnityEngine.Object.Destroy(gameObject);
+		Destroy(gameObject);
 	}
 }

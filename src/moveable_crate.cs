@@ -25,7 +25,7 @@ public class moveable_crate : MonoBehaviour
 	public virtual void respawn()
 	{
 		// The debris is spawned at the old position before the crate moves.
-		UnityEngine.Object.Instantiate(crate_remains, new Vector3(transform.position.x, transform.position.y, transform.position.z), Quaternion.identity);
+		Instantiate(crate_remains, new Vector3(transform.position.x, transform.position.y, transform.position.z), Quaternion.identity);
 		transform.position = new Vector3(this.respawn_point.transform.position.x, this.respawn_point.transform.position.y, this.respawn_point.transform.position.z);
 		// Reset so the crate respawns only once per time the flag is cleared.
 		alive = 1;

@@ -4,7 +4,6 @@ using UnityEngine;
 [Serializable]
 public class point_display_old : MonoBehaviour
 {
-	[NonSerialized]
 	public static int all_fragments;
 
 	public int font_size;
@@ -18,10 +17,6 @@ public class point_display_old : MonoBehaviour
 		font_size = 20;
 		offset_x = -150;
 		offset_y = 100;
-	}
-
-	static point_display_old()
-	{
 	}
 
 	public virtual void Update()

@@ -8,10 +8,6 @@ public class pointer_to_level_changer : MonoBehaviour
 
 	public GameObject shell;
 
-	public pointer_to_level_changer()
-	{
-	}
-
 	public virtual void Update()
 	{
 		transform.LookAt(final_target);

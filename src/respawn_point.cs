@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class respawn_point : MonoBehaviour
 {
-	public respawn_point()
-	{
-	}
-
 	public virtual void OnDrawGizmos()
 	{
 		Gizmos.DrawIcon(transform.position, "gizmo.png");

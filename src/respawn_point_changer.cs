@@ -6,10 +6,6 @@ public class respawn_point_changer : MonoBehaviour
 {
 	public GameObject respawn_point;
 
-	public respawn_point_changer()
-	{
-	}
-
 	public virtual void Update()
 	{
 	}

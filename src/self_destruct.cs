@@ -15,6 +15,6 @@ public class self_destruct : MonoBehaviour
 	public virtual IEnumerator Main()
 	{
 		yield return new WaitForSeconds(time_delay);
-		UnityEngine.Object.Destroy(gameObject);
+		Destroy(gameObject);
 	}
 }

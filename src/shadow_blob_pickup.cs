@@ -10,10 +10,6 @@ public class shadow_blob_pickup : MonoBehaviour
 
 	public Projector proj;
 
-	public shadow_blob_pickup()
-	{
-	}
-
 	public virtual void Update()
 	{
 		// Reads a static flag, so any activated fragment hides every such shadow.

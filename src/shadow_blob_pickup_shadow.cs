@@ -10,10 +10,6 @@ public class shadow_blob_pickup_shadow : MonoBehaviour
 
 	public Projector proj;
 
-	public shadow_blob_pickup_shadow()
-	{
-	}
-
 	public virtual void Update()
 	{
 		// Static flag, shared by every pickup_shadow in the scene.

@@ -6,10 +6,6 @@ public class shadow_blob_player : MonoBehaviour
 {
 	public Projector shadow_projector;
 
-	public shadow_blob_player()
-	{
-	}
-
 	public virtual void Update()
 	{
 		// Checked every frame, so the shadow reappears after respawn.

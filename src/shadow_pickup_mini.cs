@@ -10,10 +10,6 @@ public class shadow_pickup_mini : MonoBehaviour
 
 	public Projector proj;
 
-	public shadow_pickup_mini()
-	{
-	}
-
 	public virtual void Update()
 	{
 		// Static flag, so one collected mini fragment hides all these shadows.

@@ -10,10 +10,6 @@ public class shadow_pickup_secret : MonoBehaviour
 
 	public Projector proj;
 
-	public shadow_pickup_secret()
-	{
-	}
-
 	public virtual void Update()
 	{
 		// Static flag shared by every secret fragment.

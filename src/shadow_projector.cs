@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class shadow_projector : MonoBehaviour
 {
-	public shadow_projector()
-	{
-	}
-
 	public virtual void Update()
 	{
 	}

@@ -5,10 +5,6 @@ using UnityEngine;
 [Serializable]
 public class sliding_door : MonoBehaviour
 {
-	public sliding_door()
-	{
-	}
-
 	public virtual void OnSelected(bool on)
 	{
 		// Moves relative to its current x, so repeated calls without a matching reverse drift the

@@ -5,7 +5,6 @@ using UnityEngine;
 [Serializable]
 public class sound_source_manager : MonoBehaviour
 {
-	[NonSerialized]
 	public static int sound_active;
 
 	public GameObject sound_source;
@@ -17,17 +16,13 @@ public class sound_source_manager : MonoBehaviour
 		sound_delay = 2f;
 	}
 
-	static sound_source_manager()
-	{
-	}
-
 	public virtual IEnumerator Main()
 	{
 		// The wait lets a surviving music object set sound_active first.
 		yield return new WaitForSeconds(sound_delay);
 		if (sound_active == 0)
 		{
-			UnityEngine.Object.Instantiate(sound_source, new Vector3(transform.position.x, transform.position.y, transform.position.z), Quaternion.identity);
+			Instantiate(sound_source, new Vector3(transform.position.x, transform.position.y, transform.position.z), Quaternion.identity);
 		}
 	}
 }

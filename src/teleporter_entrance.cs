@@ -8,10 +8,6 @@ public class teleporter_entrance : MonoBehaviour
 
 	public GameObject player_ball;
 
-	public teleporter_entrance()
-	{
-	}
-
 	public virtual void Update()
 	{
 	}

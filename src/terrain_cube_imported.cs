@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class terrain_cube_imported : MonoBehaviour
 {
-	public terrain_cube_imported()
-	{
-	}
-
 	public virtual void Main()
 	{
 	}

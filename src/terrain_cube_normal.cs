@@ -4,15 +4,11 @@ using UnityEngine;
 [Serializable]
 public class terrain_cube_normal : MonoBehaviour
 {
-	public terrain_cube_normal()
-	{
-	}
-
 	public virtual void OnTriggerEnter(Collider other)
 	{
 		if (other.CompareTag("Player"))
 		{
-			UnityEngine.Object.Destroy(base.gameObject);
+			Destroy(gameObject);
 		}
 	}
 

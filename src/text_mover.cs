@@ -30,7 +30,7 @@ public class text_mover : MonoBehaviour
 	{
 		if (PlayerPrefs.GetInt("pref_main_menu_load_external") == 1)
 		{
-			UnityEngine.Object.Destroy(base.gameObject);
+			Destroy(gameObject);
 		}
 		else
 		{
@@ -40,7 +40,7 @@ public class text_mover : MonoBehaviour
 			yield return new WaitForSeconds(move_time);
 			is_moving = false;
 			yield return new WaitForSeconds(self_destruct_delay);
-			UnityEngine.Object.Destroy(base.gameObject);
+			Destroy(gameObject);
 		}
 	}
 

@@ -6,10 +6,6 @@ public class trigger_lift : MonoBehaviour
 {
 	public general_mover[] lift;
 
-	public trigger_lift()
-	{
-	}
-
 	public virtual void OnTriggerEnter(Collider other)
 	{
 		lift[0].is_activated = true;

@@ -24,10 +24,10 @@ public class unstoppaball_text : MonoBehaviour
 		renderer.enabled = false;
 		core.renderer.enabled = false;
 		// Broken copy is spawned at the same position, unrotated.
-		UnityEngine.Object.Instantiate(text_broken, new Vector3(transform.position.x, transform.position.y, transform.position.z), Quaternion.identity);
+		Instantiate(text_broken, new Vector3(transform.position.x, transform.position.y, transform.position.z), Quaternion.identity);
 		audio.PlayOneShot(sound_effect);
 		// Three seconds let the one-shot sound finish before the object is destroyed.
 		yield return new WaitForSeconds(3);
-		UnityEngine.Object.Destroy(base.gameObject);
+		Destroy(gameObject);
 	}
 }
