@@ -23,9 +23,9 @@ public class KongregateAPI : MonoBehaviour
 	{
 		isKongregate = true;
 		Debug.Log("ON KONG");
-		// "|"[0] is the char '|'. The string must read id|name|token, so "42|bob|t1" gives userId
-		// 42; a non-numeric id or fewer than three fields throws.
-		var userid_name_token = userInfoString.ToString().Split("|"[0]);
+		// The string must read id|name|token, so "42|bob|t1" gives userId 42; a non-numeric id or
+		// fewer than three fields throws.
+		var userid_name_token = userInfoString.ToString().Split('|');
 		userId = System.Int32.Parse(userid_name_token[0]); // user id
 		username = userid_name_token[1];
 		gameAuthToken = userid_name_token[2];// game authecation token is used for sunmitting statistics (scores or achievements)
