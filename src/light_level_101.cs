@@ -16,11 +16,11 @@ public class light_level_101 : MonoBehaviour
 	public virtual void Update()
 	{
 		light_source.light.intensity = light_source.light.intensity + light_increase * Time.deltaTime;
-		if (!(light_source.light.intensity < 0.5f))
+		if (light_source.light.intensity >= 0.5f)
 		{
 			light_source.light.intensity = 0.5f;
 		}
-		if (!(light_increase < 0.5f))
+		if (light_increase >= 0.5f)
 		{
 			light_increase = 0.5f;
 		}

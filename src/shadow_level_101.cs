@@ -24,7 +24,7 @@ public class shadow_level_101 : MonoBehaviour
 	{
 		proj.fieldOfView = proj.fieldOfView + shadow_increase * Time.deltaTime;
 		// Field of view floors at 70; at -20 per second from 80 that takes half a second.
-		if (!(proj.fieldOfView > 70))
+		if (proj.fieldOfView <= 70)
 		{
 			proj.fieldOfView = 70;
 		}

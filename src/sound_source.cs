@@ -34,12 +34,9 @@ public class sound_source : MonoBehaviour
 		{
 			audio.volume = 1;
 		}
-		else
+		else if (!music_on)
 		{
-			if (!music_on)
-			{
-				audio.volume = 0;
-			}
+			audio.volume = 0;
 		}
 	}
 
